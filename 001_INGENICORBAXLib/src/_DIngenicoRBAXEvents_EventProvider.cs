@@ -1,0 +1,63 @@
+/*
+ * Connects the control's COM object to its event source. The constructor only keeps the object as
+ * a connection point container. Init then looks up the event connection point by interface id and
+ * creates an empty list of sinks, so Init must run before either field is used.
+ */
+namespace INGENICORBAXLib
+{
+	internal sealed class _DIngenicoRBAXEvents_EventProvider : 
+		_DIngenicoRBAXEvents_Event, 
+		System.IDisposable
+	{
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+		private System.Collections.ArrayList m_aEventSinkHelpers;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+		private void Init()
+		{
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+			System.Guid tmpIID;
+			// new Guid(byte[]) needs exactly 16 bytes and reads the first three fields
+			// little-endian, so this byte order differs from the Guid's text form.
+			byte[] tmpBytes = new byte[16];
+			tmpBytes[0] = (byte)0xe1;
+			tmpBytes[1] = (byte)0x62;
+			tmpBytes[2] = (byte)0xb8;
+			tmpBytes[3] = (byte)0x9f;
+			tmpBytes[4] = (byte)0xbe;
+			tmpBytes[5] = (byte)0x62;
+			tmpBytes[6] = (byte)0x62;
+			tmpBytes[7] = (byte)0x43;
+			tmpBytes[8] = (byte)0x89;
+			tmpBytes[9] = (byte)0xc6;
+			tmpBytes[10] = (byte)0x4a;
+			tmpBytes[11] = (byte)0x8;
+			tmpBytes[12] = (byte)0x99;
+			tmpBytes[13] = (byte)0xac;
+			tmpBytes[14] = (byte)0xb9;
+			tmpBytes[15] = (byte)0x93;
+			tmpIID = new System.Guid(tmpBytes);
+			// If the container has no connection point for this id, the call throws and the fields
+			// below are never set.
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmp);
+			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+		}
+
+		public _DIngenicoRBAXEvents_EventProvider(System.Object RCWObject)
+		{
+			// Throws InvalidCastException if the object does not support
+			// IConnectionPointContainer.
+			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)RCWObject;
+		}
+
+		public void Dispose()
+		{
+			// Typical Dispose-Pattern
+			this.Finalize();
+			// Keeps the garbage collector from finalizing this object again after Dispose.
+			System.GC.SuppressFinalize(this);
+		}
+	}
+
+}
