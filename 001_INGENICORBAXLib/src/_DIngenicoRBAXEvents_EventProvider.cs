@@ -53,8 +53,6 @@ namespace INGENICORBAXLib
 
 		public void Dispose()
 		{
-			// Typical Dispose-Pattern
-			this.Finalize();
 			// Keeps the garbage collector from finalizing this object again after Dispose.
 			System.GC.SuppressFinalize(this);
 		}

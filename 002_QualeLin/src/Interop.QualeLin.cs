@@ -52,9 +52,7 @@ namespace QualeLin
 
         public void Dispose()
         {
-            // Runs the finalization cleanup now, then suppresses the finalizer so that cleanup
-            // does not run a second time.
-            this.Finalize();
+            // Suppresses the finalizer; there is no cleanup to run.
             System.GC.SuppressFinalize(this);
         }
     }
@@ -92,5 +90,33 @@ namespace QualeLin
         [return: MarshalAsAttribute(UnmanagedType.BStr)]
         [DispId(1)]
         string ProcessTransaction([MarshalAsAttribute(UnmanagedType.BStr)] string XMLCommand);
+    }
+
+    /// <summary>
+    /// DSIEMVClientX Interface: callers write new DSIEMVClientX(), which CoClass turns into a
+    /// DSIEMVClientXClass.
+    /// </summary>
+    [Guid("A1C120A2-5E98-40C6-9430-8031F9F26326")]
+    [CoClassAttribute(typeof(DSIEMVClientXClass))]
+    [ComImportAttribute()]
+    public interface DSIEMVClientX : _DDSIEMVClientX, _DDSIEMVClientXEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// Event interface for DSIEMVClientX; the Guid is the one the event provider's Init looks up.
+    /// </summary>
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FHidden)]
+    [Guid("3B233B28-DBF5-415E-AC97-5E2CB944D0BA")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImportAttribute()]
+    public interface _DDSIEMVClientXEvents
+    {
+    }
+
+    [ComEventInterfaceAttribute(typeof(_DDSIEMVClientXEvents), typeof(_DDSIEMVClientXEvents_EventProvider))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
+    public interface _DDSIEMVClientXEvents_Event
+    {
     }
 }
