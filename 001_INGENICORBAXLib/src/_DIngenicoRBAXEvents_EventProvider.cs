@@ -53,6 +53,17 @@ namespace INGENICORBAXLib
 
 		public void Dispose()
 		{
+			// Unadvises every sink and releases the connection point, if Init ever found one.
+			if (this.m_ConnectionPoint != null)
+			{
+				foreach (_DIngenicoRBAXEvents_SinkHelper tmpSinkHelper in this.m_aEventSinkHelpers)
+				{
+					this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+				}
+				this.m_aEventSinkHelpers = null;
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+				this.m_ConnectionPoint = null;
+			}
 			// Keeps the garbage collector from finalizing this object again after Dispose.
 			System.GC.SuppressFinalize(this);
 		}

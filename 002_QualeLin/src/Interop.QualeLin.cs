@@ -52,7 +52,18 @@ namespace QualeLin
 
         public void Dispose()
         {
-            // Suppresses the finalizer; there is no cleanup to run.
+            // Unadvises every sink and releases the connection point, if Init ever found one.
+            if (m_ConnectionPoint != null)
+            {
+                foreach (_DDSIEMVClientXEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                {
+                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                }
+                m_aEventSinkHelpers = null;
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+            }
+            // Suppresses the finalizer, which this class does not have.
             System.GC.SuppressFinalize(this);
         }
     }

@@ -43,6 +43,17 @@ namespace VER1000XLib
 
         public void Dispose()
         {
+            // Unadvises every sink and releases the connection point, if Init ever found one.
+            if (this.m_ConnectionPoint != null)
+            {
+                foreach (_DVer1000XEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                {
+                    this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                }
+                this.m_aEventSinkHelpers = null;
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+            }
             GC.SuppressFinalize(this);
         }
     }
