@@ -15,32 +15,32 @@ namespace INGENICORBAXLib
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
 			System.Guid tmpIID;
 			// new Guid(byte[]) needs exactly 16 bytes and reads the first three fields
 			// little-endian, so this byte order differs from the Guid's text form.
 			byte[] tmpBytes = new byte[16];
-			tmpBytes[0] = (byte)0xe1;
-			tmpBytes[1] = (byte)0x62;
-			tmpBytes[2] = (byte)0xb8;
-			tmpBytes[3] = (byte)0x9f;
-			tmpBytes[4] = (byte)0xbe;
-			tmpBytes[5] = (byte)0x62;
-			tmpBytes[6] = (byte)0x62;
-			tmpBytes[7] = (byte)0x43;
-			tmpBytes[8] = (byte)0x89;
-			tmpBytes[9] = (byte)0xc6;
-			tmpBytes[10] = (byte)0x4a;
-			tmpBytes[11] = (byte)0x8;
-			tmpBytes[12] = (byte)0x99;
-			tmpBytes[13] = (byte)0xac;
-			tmpBytes[14] = (byte)0xb9;
-			tmpBytes[15] = (byte)0x93;
+			tmpBytes[0] = 0xe1;
+			tmpBytes[1] = 0x62;
+			tmpBytes[2] = 0xb8;
+			tmpBytes[3] = 0x9f;
+			tmpBytes[4] = 0xbe;
+			tmpBytes[5] = 0x62;
+			tmpBytes[6] = 0x62;
+			tmpBytes[7] = 0x43;
+			tmpBytes[8] = 0x89;
+			tmpBytes[9] = 0xc6;
+			tmpBytes[10] = 0x4a;
+			tmpBytes[11] = 0x8;
+			tmpBytes[12] = 0x99;
+			tmpBytes[13] = 0xac;
+			tmpBytes[14] = 0xb9;
+			tmpBytes[15] = 0x93;
 			tmpIID = new System.Guid(tmpBytes);
 			// If the container has no connection point for this id, the call throws and the fields
 			// below are never set.
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmp);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out connectionPoint);
+			this.m_ConnectionPoint = connectionPoint;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -56,9 +56,9 @@ namespace INGENICORBAXLib
 			// Unadvises every sink and releases the connection point, if Init ever found one.
 			if (this.m_ConnectionPoint != null)
 			{
-				foreach (_DIngenicoRBAXEvents_SinkHelper tmpSinkHelper in this.m_aEventSinkHelpers)
+				foreach (_DIngenicoRBAXEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
 				{
-					this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+					this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 				}
 				this.m_aEventSinkHelpers = null;
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);

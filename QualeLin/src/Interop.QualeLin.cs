@@ -22,9 +22,9 @@ namespace QualeLin
     }
     
     /// <summary>
-    /// This class handles the COM event livecycle on behalf of the client code.
+    /// This class handles the COM event lifecycle on behalf of the client code.
     /// </summary>
-    sealed internal partial class _DDSIEMVClientXEvents_EventProvider : _DDSIEMVClientXEvents_Event, System.IDisposable
+    sealed internal class _DDSIEMVClientXEvents_EventProvider : _DDSIEMVClientXEvents_Event, System.IDisposable
     {
         private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
         private System.Collections.ArrayList m_aEventSinkHelpers;
@@ -32,13 +32,13 @@ namespace QualeLin
         
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
 
             // The event interface ID as 16 raw bytes. FindConnectionPoint throws if the container
             // exposes no connection point for it.
             System.Guid guid = new System.Guid(new byte[] { 0x28, 0x3B, 0x23, 0x3B, 0xF5, 0xDB, 0x5E, 0x41, 0xAC, 0x97, 0x5E, 0x2C, 0xB9, 0x44, 0xD0, 0xBA });
-            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             // Starts with no sinks registered.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }

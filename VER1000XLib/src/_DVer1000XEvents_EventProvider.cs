@@ -19,7 +19,7 @@ namespace VER1000XLib
 
         private void Init()
         {
-            IConnectionPoint connectionPoint = null;
+            IConnectionPoint connectionPoint;
             // Interface ID of the event source; FindConnectionPoint throws a COMException if the
             // component does not expose it.
             Guid guid = new Guid(new byte[]
@@ -28,7 +28,7 @@ namespace VER1000XLib
 				144, 118, 86, 148, 211, 63
 			});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
