@@ -37,7 +37,7 @@ namespace Stubs
                 foreach (Type type in new[] { typeof(IngenicoRBAXClass), typeof(Ver1000XClass), typeof(DSIEMVClientXClass) })
                 {
                     Guid clsid = type.GUID;
-                    Marshal.ThrowExceptionForHR(CoRegisterClassObject(ref clsid, Factory, 1 /* CLSCTX_INPROC_SERVER */, 1 /* REGCLS_MULTIPLEUSE */, out _));
+                    Marshal.ThrowExceptionForHR(CoRegisterClassObject(ref clsid, Factory, RegistrationClassContext.InProcessServer, RegistrationConnectionType.MultipleUse, out _));
                 }
                 registered = true;
             }
@@ -72,7 +72,7 @@ namespace Stubs
         }
 
         [DllImport("ole32.dll")]
-        private static extern int CoRegisterClassObject(ref Guid clsid, [MarshalAs(UnmanagedType.IUnknown)] object factory, uint context, uint flags, out uint cookie);
+        private static extern int CoRegisterClassObject(ref Guid clsid, [MarshalAs(UnmanagedType.IUnknown)] object factory, RegistrationClassContext context, RegistrationConnectionType flags, out uint cookie);
     }
 
     [ComImport, Guid("00000001-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
